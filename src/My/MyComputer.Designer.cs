@@ -1,0 +1,17 @@
+using Microsoft.VisualBasic.Devices;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace PracticeMailbookAddIn.My
+{
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [GeneratedCode("MyTemplate", "10.0.0.0")]
+    internal class MyComputer : Computer
+    {
+        [DebuggerHidden, EditorBrowsable(EditorBrowsableState.Never)]
+        public MyComputer()
+        {
+        }
+    }
+}
