@@ -31,14 +31,24 @@ namespace PracticeMailbookAddIn
         }
 
         /// <summary>
-        /// Keeps the task item being opened, which the ribbon's Load reads.
+        /// Keeps the task item being opened, which the ribbon's Load reads, and the full path of its
+        /// folder.
         /// </summary>
         private void Application_ItemLoad(object Item)
         {
             if (Item is Outlook.TaskItem oTaskItem)
             {
                 SharesModule._oCurentItemLoad = oTaskItem;
+                SharesModule._PublicFolderFullPath = ((Outlook.MAPIFolder)oTaskItem.Parent).FolderPath;
             }
+        }
+
+        /// <summary>
+        /// The contact class that other programs reach through the add-in.
+        /// </summary>
+        protected override object RequestComAddInAutomationService()
+        {
+            return new ContactClass();
         }
     }
 }

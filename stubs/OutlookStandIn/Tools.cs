@@ -40,6 +40,16 @@ namespace Microsoft.Office.Tools.Outlook
         public event EventHandler Startup;
 
         /// <summary>
+        /// What the add-in hands to other programs, such as a form's script.
+        /// </summary>
+        public object AutomationObject { get; private set; }
+
+        protected virtual object RequestComAddInAutomationService()
+        {
+            return null;
+        }
+
+        /// <summary>
         /// The form regions of the add-in, which has none.
         /// </summary>
         public IList<IFormRegion> GetFormRegions()
@@ -57,6 +67,7 @@ namespace Microsoft.Office.Tools.Outlook
 
         internal void Start()
         {
+            AutomationObject = RequestComAddInAutomationService();
             Startup?.Invoke(this, EventArgs.Empty);
         }
     }
