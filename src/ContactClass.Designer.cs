@@ -161,7 +161,7 @@ namespace PracticeMailbookAddIn
             foreach (Outlook.AddressList oAddWork in oNS.AddressLists)
             {
                 oContactsAdd = oAddWork;
-                if (oAddWork.GetContactsFolder() == oContactsFolder)
+                if (oAddWork.GetContactsFolder()?.EntryID == oContactsFolder.EntryID)
                 {
                     break;
                 }

@@ -125,11 +125,12 @@ namespace Microsoft.Office.Interop.Outlook
         public string Name { get; }
 
         /// <summary>
-        /// The contacts folder behind this list, or null for a list that has none.
+        /// The contacts folder behind this list, or null for a list that has none: as in Outlook, a new
+        /// object on each call, with the folder's EntryID.
         /// </summary>
         public MAPIFolder GetContactsFolder()
         {
-            return _contactsFolder;
+            return _contactsFolder == null ? null : new MAPIFolder(_contactsFolder);
         }
     }
 
@@ -157,6 +158,19 @@ namespace Microsoft.Office.Interop.Outlook
             Items = new Items(this);
         }
 
+        /// <summary>
+        /// Another object for the same folder.
+        /// </summary>
+        internal MAPIFolder(MAPIFolder folder)
+        {
+            Name = folder.Name;
+            Parent = folder.Parent;
+            Folders = folder.Folders;
+            Items = folder.Items;
+            EntryID = folder.EntryID;
+        }
+
+        public string EntryID { get; } = Guid.NewGuid().ToString("N");
         public string Name { get; }
         public object Parent { get; }
         public Folders Folders { get; }

@@ -32,6 +32,7 @@ namespace PracticeMailbookAddIn.Tests
             OutlookApp.Session.DefaultFolders[OlDefaultFolders.olFolderContacts] = contacts;
             OutlookApp.Session.AddressLists.Add(new AddressList("Global Address List", null));
             OutlookApp.Session.AddressLists.Add(new AddressList("Contacts", contacts));
+            OutlookApp.Session.AddressLists.Add(new AddressList("Practice Contacts", practiceContacts));
             Contacts = (IContactClass)OutlookApp.LoadAddIn("PracticeMailbookAddIn.ThisAddIn, PracticeMailbookAddIn").AutomationObject;
         }
 
