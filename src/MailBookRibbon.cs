@@ -42,27 +42,19 @@ namespace PracticeMailbookAddIn
                 // Assigning through the property hooks the Click handler, and reassigning unhooks
                 // the old one.
                 oRibbonButtonWebSiteMenu = Factory.CreateRibbonButton();
-                Microsoft.Office.Tools.Ribbon.RibbonButton oMenuGroupButton0 = oRibbonButtonWebSiteMenu;
-                oMenuGroupButton0.Tag = "ELLERA Website";
-                oMenuGroupButton0.Label = "ELLERA Website";
-                oMenuGroupButton0.OfficeImageId = "OpenStartPage";
-                oMenuGroupButton0 = null;
+                oRibbonButtonWebSiteMenu.Tag = "ELLERA Website";
+                oRibbonButtonWebSiteMenu.Label = "ELLERA Website";
+                oRibbonButtonWebSiteMenu.OfficeImageId = "OpenStartPage";
                 HelpMenu.Items.Add(oRibbonButtonWebSiteMenu);
 
                 oRibbonButtonKBMenu = Factory.CreateRibbonButton();
-                Microsoft.Office.Tools.Ribbon.RibbonButton oMenuGroupButton2 = oRibbonButtonKBMenu;
-                oMenuGroupButton2.Label = "Technical Support";
-                oMenuGroupButton2.OfficeImageId = "VisualBasicReferences";
-                oMenuGroupButton2 = null;
+                oRibbonButtonKBMenu.Label = "Technical Support";
+                oRibbonButtonKBMenu.OfficeImageId = "VisualBasicReferences";
                 HelpMenu.Items.Add(oRibbonButtonKBMenu);
 
                 oRibbonButtonJoinMeetingMenu = Factory.CreateRibbonButton();
-                Microsoft.Office.Tools.Ribbon.RibbonButton oMenuGroupButton4 = oRibbonButtonJoinMeetingMenu;
-                oMenuGroupButton4.Label = "Join a Meeting";
-                // Index 2 is the key "teamviewer.gif" in ImageListRibbon, so reordering the image
-                // list changes this icon.
-                oMenuGroupButton4.Image = ImageListRibbon.Images[2];
-                oMenuGroupButton4 = null;
+                oRibbonButtonJoinMeetingMenu.Label = "Join a Meeting";
+                oRibbonButtonJoinMeetingMenu.Image = ImageListRibbon.Images["teamviewer.gif"];
                 HelpMenu.Items.Add(oRibbonButtonJoinMeetingMenu);
             }
 
